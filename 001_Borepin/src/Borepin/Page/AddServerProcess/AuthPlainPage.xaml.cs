@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Borepin.Page.AddServerProcess
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AuthPlainPage : ContentPage
+    {
+        public AuthPlainPage ()
+		{
+			InitializeComponent ();
+		}
+	}
+}
