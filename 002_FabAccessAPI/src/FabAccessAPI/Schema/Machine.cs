@@ -272,7 +272,7 @@ namespace FabAccessAPI.Schema
         {
             public async Task<IReadOnlyList<KeyValuePair>> GetPropertyList(CancellationToken cancellationToken_ = default)
             {
-                var in_ = CreateForRpc<InfoInterface.Params_GetPropertyList.WRITER>();
+                var in_ = SerializerState.CreateForRpc<InfoInterface.Params_GetPropertyList.WRITER>();
                 new InfoInterface.Params_GetPropertyList().serialize(in_);
                 using var results_ = await Call(16786997029092814852UL, 0, in_.Rewrap<DynamicSerializerState>(), false, cancellationToken_).WhenReturned;
                 return CapnpSerializable.Create<InfoInterface.Result_GetPropertyList>(results_).PropertyList;
@@ -280,7 +280,7 @@ namespace FabAccessAPI.Schema
             
             public Task<IReadOnlyList<Machine.Reservation>> GetReservationList(CancellationToken cancellationToken_ = default)
             {
-                var in_ = CreateForRpc<InfoInterface.Params_GetReservationList.WRITER>();
+                var in_ = SerializerState.CreateForRpc<InfoInterface.Params_GetReservationList.WRITER>();
                 new InfoInterface.Params_GetReservationList().serialize(in_);
                 return Impatient.MakePipelineAware(Call(16786997029092814852UL, 1, in_.Rewrap<DynamicSerializerState>(), false, cancellationToken_), d_ =>
                 {
