@@ -46,6 +46,7 @@ namespace Capnp.Rpc
         public Connection(TcpClient client, object main)
         {
             this.client = client;
+            client.NoDelay = true; // a call's small frames go out at once, not after TCP's delayed ACK
             stream = client.GetStream();
             exports.Add(main);
             Task.Run(ReadLoop);
