@@ -5,11 +5,13 @@
 //   back         goes back one page
 //   scan TEXT    the camera reads TEXT
 // Paths such as ServerListItemViewModel_List[0].SelectInstanceCommand reach list items.
+// Async commands run to their end (MainLooper) before it prints.
 // After each line it prints the current page and its view model's bound values; alerts are printed as they come.
 using System;
 using System.Collections;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Input;
 using Xamarin.Forms;
 using ZXing;
@@ -19,17 +21,21 @@ namespace Borepin.Droid
     public class MainActivity
     {
         static App app;
+        static readonly MainLooper looper = new MainLooper();
 
         public static void Main()
         {
+            SynchronizationContext.SetSynchronizationContext(looper);
             app = new App();
             Print();
             app.SendStart();
+            looper.RunUntilIdle();
             Print();
             string line;
             while ((line = Console.ReadLine()) != null)
             {
                 Touch(line.Trim());
+                looper.RunUntilIdle();
                 Print();
             }
         }

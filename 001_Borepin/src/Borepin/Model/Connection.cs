@@ -1,6 +1,6 @@
 namespace Borepin.Model
 {
-    // A saved server.
+    // A saved server: one per host, port and user name.
     public class Connection
     {
         public string Host { get; set; }
@@ -8,5 +8,10 @@ namespace Borepin.Model
         public string Username { get; set; }
         public string Password { get; set; }
         public bool IsDefault { get; set; }
+
+        public override bool Equals(object obj)
+            => obj is Connection other && other.Host == Host && other.Port == Port && other.Username == Username;
+
+        public override int GetHashCode() => (Host, Port, Username).GetHashCode();
     }
 }

@@ -1,5 +1,9 @@
 using System.ComponentModel;
+using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using Borepin.Model;
+using Borepin.Service;
 
 namespace Borepin.ViewModel
 {
@@ -11,6 +15,24 @@ namespace Borepin.ViewModel
         {
             field = value;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        // Signs in with the connection; when that fails, an alert on the page says why.
+        protected static async Task<bool> SignIn(APIService api, Connection connection, Xamarin.Forms.Page page)
+        {
+            string failure;
+            try
+            {
+                if (await api.Connect(connection))
+                    return true;
+                failure = $"{connection.Host}:{connection.Port} refused user {connection.Username}: wrong user name or password.";
+            }
+            catch (SocketException)
+            {
+                failure = $"No server answers at {connection.Host}:{connection.Port}.";
+            }
+            await page.DisplayAlert("Sign in failed", failure, "OK");
+            return false;
         }
     }
 }
