@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Input;
@@ -9,8 +10,11 @@ using Borepin.Page.AddServerProcess;
 using Borepin.Service;
 using Borepin.ViewModel;
 using Capnp.Rpc;
+using FabAccessAPI.Schema;
+using NFC;
 using Xamarin.Forms;
 using Xunit;
+using ZXing;
 
 // App, Application.Current and BOREPIN_DATA are one per process.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -57,6 +61,25 @@ public class ServerTests : IDisposable
                 await store.AddConnection(new Connection { Host = "127.0.0.1", Port = server.Port, Username = user, Password = user + "-secret" });
         });
         return store;
+    }
+
+    // Starts Borepin signed in as admin, its saved default, and opens the tab; gives the tab page's view model.
+    T AdminTab<T>(int tab)
+    {
+        SaveAdminAndAlice(new App());
+        App app = new App();
+        Touch(app.SendStart);
+        TabbedPage tabs = (TabbedPage)app.MainPage;
+        Touch(() => tabs.CurrentPage = tabs.Children[tab]);
+        return (T)ViewModel(app);
+    }
+
+    // Signs in outside Borepin, as another device would: the session, or null when refused.
+    Session SignIn(string user, string password)
+    {
+        APIService api = new APIService();
+        Touch(async () => await api.Connect(new Connection { Host = "127.0.0.1", Port = server.Port, Username = user, Password = password }));
+        return api.Session;
     }
 
     [Fact]
@@ -118,5 +141,68 @@ public class ServerTests : IDisposable
         Assert.False(list.HasActiveConnection);
         Assert.Equal("admin", Assert.Single(list.ServerListItemViewModel_List).Username);
         Assert.Equal("admin", Assert.Single(store.GetConnections()).Username);
+    }
+
+    [Fact]
+    public void ProfileChangesPassword()
+    {
+        ProfilePageViewModel profile = AdminTab<ProfilePageViewModel>(1);
+        Assert.Equal("admin", profile.Username);
+        Assert.True(profile.CanManage);
+
+        profile.OldPassword = "wrong";
+        profile.NewPassword = "admin-2";
+        Assert.Contains("Alert: Change password: The server refused the old password.", Tap(profile.UpdatePasswordCommand));
+        profile.OldPassword = "admin-secret";
+        Assert.Contains("Alert: Change password: Your password is changed.", Tap(profile.UpdatePasswordCommand));
+        Assert.Null(profile.OldPassword);
+        Assert.Null(SignIn("admin", "admin-secret"));
+        Assert.NotNull(SignIn("admin", "admin-2"));
+    }
+
+    [Fact]
+    public void AddUserCreatesUserWhoSignsIn()
+    {
+        AddUserPageViewModel addUser = AdminTab<AddUserPageViewModel>(2);
+        addUser.Username = "alice";
+        addUser.Password = "other";
+        Assert.Contains("Alert: Add user: A user with this name exists already.", Tap(addUser.AddUserCommand));
+
+        addUser.Username = "carol";
+        addUser.Password = "carol-secret";
+        Assert.Contains("Alert: Add user: User carol is added.", Tap(addUser.AddUserCommand));
+        Assert.Null(addUser.Username);
+        Assert.NotNull(SignIn("carol", "carol-secret"));
+    }
+
+    [Fact]
+    public void CreateCardWritesAndBindsToken()
+    {
+        DependencyService.Register<INFCService, SimulatedReader>();
+        CreateCardPageViewModel create = AdminTab<CreateCardPageViewModel>(3);
+        Tap(create.RefreshCommand);
+        create.ReaderID = Assert.Single(create.ReaderIDs);
+        Tap(create.RandomAPPKeyCommand);
+        create.PICCKey = new string('F', 32);
+        Assert.Contains("Alert: Create card: The card refused the PICC key.", Tap(create.CreateCardCommand));
+
+        create.PICCKey = new string('0', 32);
+        Assert.Contains("Alert: Create card: The card is created.", Tap(create.CreateCardCommand));
+        Session admin = SignIn("admin", "admin-secret");
+        IReadOnlyList<IReadOnlyList<byte>> tokens = null;
+        Touch(async () => tokens = await (await admin.UserSystem.Info.GetUserSelf()).CardDESFireEV2.GetTokenList());
+        (byte[] key, byte[][] files) = Assert.Single(((SimulatedReader)DependencyService.Get<INFCService>()).Applications);
+        Assert.Equal(files[0], Assert.Single(tokens));
+        Assert.Equal(create.APPKey, Convert.ToHexString(key));
+    }
+
+    [Fact]
+    public void ScanURNShowsMachine()
+    {
+        ScanURNPageViewModel scan = AdminTab<ScanURNPageViewModel>(4);
+        scan.ScanResult = new Result("urn:fabaccess:resource:laser-1", null, null, BarcodeFormat.QR_CODE);
+        Assert.Contains("Alert: Scan: Laser Cutter: free", Tap(scan.ScannedCommand));
+        scan.ScanResult = new Result("urn:fabaccess:resource:none", null, null, BarcodeFormat.QR_CODE);
+        Assert.Contains("Alert: Scan: No machine has the URN urn:fabaccess:resource:none.", Tap(scan.ScannedCommand));
     }
 }

@@ -36,15 +36,23 @@ namespace Borepin
         {
             ServerListPage serverListPage = new ServerListPage();
             serverListPage.BindingContext = new ServerListPageViewModel(serverListPage, this, api, connectionStore);
+            ProfilePage profilePage = new ProfilePage();
+            profilePage.BindingContext = new ProfilePageViewModel(profilePage, api);
+            AddUserPage addUserPage = new AddUserPage();
+            addUserPage.BindingContext = new AddUserPageViewModel(addUserPage, api);
+            CreateCardPage createCardPage = new CreateCardPage();
+            createCardPage.BindingContext = new CreateCardPageViewModel(createCardPage, api, DependencyService.Get<INFCService>());
+            ScanURNPage scanURNPage = new ScanURNPage();
+            scanURNPage.BindingContext = new ScanURNPageViewModel(scanURNPage, api);
             MainPage = new TabbedPage
             {
                 Children =
                 {
                     new NavigationPage(serverListPage),
-                    new NavigationPage(new ProfilePage()),
-                    new NavigationPage(new AddUserPage()),
-                    new NavigationPage(new CreateCardPage()),
-                    new NavigationPage(new ScanURNPage()),
+                    new NavigationPage(profilePage),
+                    new NavigationPage(addUserPage),
+                    new NavigationPage(createCardPage),
+                    new NavigationPage(scanURNPage),
                     new NavigationPage(new SettingsPage()),
                 }
             };

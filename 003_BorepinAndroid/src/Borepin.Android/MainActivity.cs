@@ -7,12 +7,15 @@
 // Paths such as ServerListItemViewModel_List[0].SelectInstanceCommand reach list items.
 // Async commands run to their end (MainLooper) before it prints.
 // After each line it prints the current page and its view model's bound values; alerts are printed as they come.
+// The NFC reader is the stand-in of stubs/NFC, registered with DependencyService at start.
 using System;
 using System.Collections;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Input;
+using Borepin.Service;
+using NFC;
 using Xamarin.Forms;
 using ZXing;
 
@@ -26,6 +29,7 @@ namespace Borepin.Droid
         public static void Main()
         {
             SynchronizationContext.SetSynchronizationContext(looper);
+            DependencyService.Register<INFCService, SimulatedReader>();
             app = new App();
             Print();
             app.SendStart();

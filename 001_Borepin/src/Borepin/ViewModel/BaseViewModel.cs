@@ -14,8 +14,11 @@ namespace Borepin.ViewModel
         protected void SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
             field = value;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            OnPropertyChanged(propertyName);
         }
+
+        protected void OnPropertyChanged(string propertyName)
+            => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         // Signs in with the connection; when that fails, an alert on the page says why.
         protected static async Task<bool> SignIn(APIService api, Connection connection, Xamarin.Forms.Page page)
