@@ -158,6 +158,10 @@ public class ServerTests : IDisposable
         Assert.Null(profile.OldPassword);
         Assert.Null(SignIn("admin", "admin-secret"));
         Assert.NotNull(SignIn("admin", "admin-2"));
+
+        App restarted = new App();
+        Touch(restarted.SendStart);
+        Assert.Equal("admin", ((ServerListPageViewModel)ViewModel(restarted)).ActiveConnection.Username);
     }
 
     [Fact]

@@ -37,7 +37,7 @@ namespace Borepin
             ServerListPage serverListPage = new ServerListPage();
             serverListPage.BindingContext = new ServerListPageViewModel(serverListPage, this, api, connectionStore);
             ProfilePage profilePage = new ProfilePage();
-            profilePage.BindingContext = new ProfilePageViewModel(profilePage, api);
+            profilePage.BindingContext = new ProfilePageViewModel(profilePage, api, connectionStore);
             AddUserPage addUserPage = new AddUserPage();
             addUserPage.BindingContext = new AddUserPageViewModel(addUserPage, api);
             CreateCardPage createCardPage = new CreateCardPage();

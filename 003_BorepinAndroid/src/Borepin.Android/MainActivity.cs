@@ -146,7 +146,7 @@ namespace Borepin.Droid
                     if (!typeof(ICommand).IsAssignableFrom(property.PropertyType))
                         Print(path == null ? property.Name : $"{path}.{property.Name}", property.GetValue(value));
             }
-            else
+            else if (path != null)
                 Console.WriteLine($"  {path} = {value}");
         }
     }

@@ -6,17 +6,19 @@ using Xamarin.Forms;
 
 namespace Borepin.ViewModel
 {
-    // The signed-in user, read again each time the page appears, and a password change.
+    // The signed-in user, read again each time the page appears, and a password change, saved for the active connection too.
     public class ProfilePageViewModel : ConnectionStateViewModel
     {
+        readonly ConnectionStoreService connectionStore;
         User user;
         string username;
         bool canManage;
         string oldPassword;
         string newPassword;
 
-        public ProfilePageViewModel(Xamarin.Forms.Page page, APIService api) : base(page, api)
+        public ProfilePageViewModel(Xamarin.Forms.Page page, APIService api, ConnectionStoreService connectionStore) : base(page, api)
         {
+            this.connectionStore = connectionStore;
             UpdatePasswordCommand = new Command(UpdatePassword);
             page.Appearing += (sender, e) => Load();
         }
@@ -60,6 +62,8 @@ namespace Borepin.ViewModel
                 await page.DisplayAlert("Change password", "The server refused the old password.", "OK");
                 return;
             }
+            api.ActiveConnection.Password = NewPassword;
+            await connectionStore.AddConnection(api.ActiveConnection);
             IsBusy = false;
             OldPassword = NewPassword = null;
             await page.DisplayAlert("Change password", "Your password is changed.", "OK");
