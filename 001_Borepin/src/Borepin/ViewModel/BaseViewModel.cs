@@ -1,8 +1,10 @@
+using System;
 using System.ComponentModel;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Borepin.Model;
+using Borepin.Page;
 using Borepin.Service;
 
 namespace Borepin.ViewModel
@@ -36,6 +38,14 @@ namespace Borepin.ViewModel
             }
             await page.DisplayAlert("Sign in failed", failure, "OK");
             return false;
+        }
+
+        // Opens ScanPage over the page; the scanned text is handed to scanned.
+        protected static async void Scan(Xamarin.Forms.Page page, Action<string> scanned)
+        {
+            ScanPage scanPage = new ScanPage();
+            scanPage.BindingContext = new ScanPageViewModel(scanPage, scanned);
+            await page.Navigation.PushAsync(scanPage);
         }
     }
 }

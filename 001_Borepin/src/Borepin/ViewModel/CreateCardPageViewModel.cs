@@ -4,7 +4,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Input;
-using Borepin.Page;
 using Borepin.Service;
 using FabAccessAPI.Schema;
 using Xamarin.Forms;
@@ -27,8 +26,8 @@ namespace Borepin.ViewModel
             this.nfc = nfc;
             RefreshCommand = new Command(() => ReaderIDs = nfc.GetReaderIDs());
             RandomAPPKeyCommand = new Command(() => APPKey = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)));
-            ScanPICCKeyCommand = new Command(() => ScanKey(key => PICCKey = key));
-            ScanAPPKeyCommand = new Command(() => ScanKey(key => APPKey = key));
+            ScanPICCKeyCommand = new Command(() => Scan(page, key => PICCKey = key));
+            ScanAPPKeyCommand = new Command(() => Scan(page, key => APPKey = key));
             CreateCardCommand = new Command(CreateCard);
         }
 
@@ -51,13 +50,6 @@ namespace Borepin.ViewModel
         public ICommand ScanAPPKeyCommand { get; }
 
         public ICommand CreateCardCommand { get; }
-
-        async void ScanKey(Action<string> scanned)
-        {
-            ScanPage scanPage = new ScanPage();
-            scanPage.BindingContext = new ScanPageViewModel(scanPage, scanned);
-            await page.Navigation.PushAsync(scanPage);
-        }
 
         async void CreateCard()
         {

@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using Borepin.Page;
 using Borepin.Page.AddServerProcess;
 using Borepin.Service;
 using Xamarin.Forms;
@@ -25,7 +24,7 @@ namespace Borepin.ViewModel
             this.api = api;
             this.connectionStore = connectionStore;
             ConnectToServerCommand = new Command(ConnectToServer);
-            ScanCodeCommand = new Command(ScanCode);
+            ScanCodeCommand = new Command(() => Scan(page, text => Host = text));
         }
 
         public string Host { get => host; set => SetProperty(ref host, value); }
@@ -59,13 +58,6 @@ namespace Borepin.ViewModel
             ChooseAuthTypePage chooseAuthTypePage = new ChooseAuthTypePage();
             chooseAuthTypePage.BindingContext = new ChooseAuthTypePageViewModel(chooseAuthTypePage, app, api, connectionStore, parts[0], port);
             await page.Navigation.PushAsync(chooseAuthTypePage);
-        }
-
-        async void ScanCode()
-        {
-            ScanPage scanPage = new ScanPage();
-            scanPage.BindingContext = new ScanPageViewModel(scanPage, text => Host = text);
-            await page.Navigation.PushAsync(scanPage);
         }
     }
 }
