@@ -198,6 +198,10 @@ public class ServerTests : IDisposable
         (byte[] key, byte[][] files) = Assert.Single(((SimulatedReader)DependencyService.Get<INFCService>()).Applications);
         Assert.Equal(files[0], Assert.Single(tokens));
         Assert.Equal(create.APPKey, Convert.ToHexString(key));
+
+        server.Dispose();
+        Assert.Contains("Alert: Create card: The card is not created: ", Tap(create.CreateCardCommand));
+        Assert.False(create.IsBusy);
     }
 
     [Fact]

@@ -66,11 +66,21 @@ namespace Borepin.ViewModel
                 return;
             }
             IsBusy = true;
-            User.ICardDESFireInterface card = (await api.Session.UserSystem.Info.GetUserSelf()).CardDESFireEV2;
-            IReadOnlyList<byte> token = await card.GenCardToken();
-            bool written = nfc.WriteCard(ReaderID, picc, FormatCard, app, token.ToArray(), (await card.GetMetaInfo()).ToArray(), (await card.GetSpaceInfo()).ToArray());
-            if (written)
-                await card.Bind(token, app);
+            bool written = false;
+            try
+            {
+                User.ICardDESFireInterface card = (await api.Session.UserSystem.Info.GetUserSelf()).CardDESFireEV2;
+                IReadOnlyList<byte> token = await card.GenCardToken();
+                written = nfc.WriteCard(ReaderID, picc, FormatCard, app, token.ToArray(), (await card.GetMetaInfo()).ToArray(), (await card.GetSpaceInfo()).ToArray());
+                if (written)
+                    await card.Bind(token, app);
+            }
+            catch (Exception e)
+            {
+                IsBusy = false;
+                await page.DisplayAlert("Create card", (written ? "The card is written, but its token is not bound: " : "The card is not created: ") + e.Message, "OK");
+                return;
+            }
             IsBusy = false;
             await page.DisplayAlert("Create card", written ? "The card is created." : "The card refused the PICC key.", "OK");
         }
