@@ -1,6 +1,3 @@
-using pv22 = global::System.Threading;
-using pby4 = global::System.Collections.Generic;
-
 namespace FabAccessAPI.Schema
 {
 	public partial class Machine : global::Capnp.ICapnpSerializable
@@ -30,7 +27,7 @@ namespace FabAccessAPI.Schema
 				public void applyDefaults()
 				{
 				}
-				public pby4::IReadOnlyList<Machine.Reservation> ReservationList { get; set; }
+				public global::System.Collections.Generic.IReadOnlyList<Machine.Reservation> ReservationList { get; set; }
 
 				public struct READER
 				{
@@ -43,7 +40,7 @@ namespace FabAccessAPI.Schema
 					public static implicit operator global::Capnp.DeserializerState(READER reader) => reader.ctx;
 					public static implicit operator READER(global::Capnp.DeserializerState ctx) => new READER(ctx);
 
-					public pby4::IReadOnlyList<Machine.Reservation.READER> ReservationList => ctx.ReadList(0).Cast(Machine.Reservation.READER.create);
+					public global::System.Collections.Generic.IReadOnlyList<Machine.Reservation.READER> ReservationList => ctx.ReadList(0).Cast(Machine.Reservation.READER.create);
 				}
 
 				public class WRITER : global::Capnp.SerializerState
@@ -60,44 +57,38 @@ namespace FabAccessAPI.Schema
 		[global::System.CodeDom.Compiler.GeneratedCode("capnpc-csharp", "1.3.0.0"), global::Capnp.TypeIdAttribute(11324954972483718296UL)]
 		public class UseInterface_Proxy : global::Capnp.Rpc.Proxy, Machine.IUseInterface, global::System.IDisposable
 		{
-			public async pv22::Tasks.Task Use(global::System.Threading.CancellationToken cancellationToken_ = default)
+			public async global::System.Threading.Tasks.Task Use(global::System.Threading.CancellationToken cancellationToken_ = default)
 			{
+				var pb = global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Params_Use.WRITER>();
+				new Machine.UseInterface.Params_Use().serialize(pb);
+				using (var response = await Call(11324954972483718296UL, 0, pb.Rewrap<global::Capnp.DynamicSerializerState>(), false, cancellationToken_).WhenReturned)
 				{
-					var pb = global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Params_Use.WRITER>();
-					new Machine.UseInterface.Params_Use().serialize(pb);
-					using (var response = await Call(11324954972483718296UL, 0, pb.Rewrap<global::Capnp.DynamicSerializerState>(), false, cancellationToken_).WhenReturned)
-					{
-						global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Result_Use>(response);
-						return;
-					}
+					global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Result_Use>(response);
+					return;
 				}
 			}
-			public async pv22::Tasks.Task Reserve(global::System.Threading.CancellationToken cancellationToken_ = default)
+			public async global::System.Threading.Tasks.Task Reserve(global::System.Threading.CancellationToken cancellationToken_ = default)
 			{
+				var pb = global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Params_Reserve.WRITER>();
+				new Machine.UseInterface.Params_Reserve().serialize(pb);
+				using (var response = await Call(11324954972483718296UL, 1, pb.Rewrap<global::Capnp.DynamicSerializerState>(), false, cancellationToken_).WhenReturned)
 				{
-					var pb = global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Params_Reserve.WRITER>();
-					new Machine.UseInterface.Params_Reserve().serialize(pb);
-					using (var response = await Call(11324954972483718296UL, 1, pb.Rewrap<global::Capnp.DynamicSerializerState>(), false, cancellationToken_).WhenReturned)
-					{
-						global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Result_Reserve>(response);
-						return;
-					}
+					global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Result_Reserve>(response);
+					return;
 				}
 			}
-			public async pv22::Tasks.Task Reserveto(ulong start, ulong end, global::System.Threading.CancellationToken cancellationToken_ = default)
+			public async global::System.Threading.Tasks.Task Reserveto(ulong start, ulong end, global::System.Threading.CancellationToken cancellationToken_ = default)
 			{
+				var pb = global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Params_Reserveto.WRITER>();
+				new Machine.UseInterface.Params_Reserveto()
 				{
-					var pb = global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Params_Reserveto.WRITER>();
-					new Machine.UseInterface.Params_Reserveto()
-					{
-						Start = start,
-						End = end,
-					}.serialize(pb);
-					using (var response = await Call(11324954972483718296UL, 2, pb.Rewrap<global::Capnp.DynamicSerializerState>(), false, cancellationToken_).WhenReturned)
-					{
-						global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Result_Reserveto>(response);
-						return;
-					}
+					Start = start,
+					End = end,
+				}.serialize(pb);
+				using (var response = await Call(11324954972483718296UL, 2, pb.Rewrap<global::Capnp.DynamicSerializerState>(), false, cancellationToken_).WhenReturned)
+				{
+					global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Result_Reserveto>(response);
+					return;
 				}
 			}
 		}
@@ -392,27 +383,30 @@ namespace FabAccessAPI.Schema
 
 			public override ulong InterfaceId => 11324954972483718296UL;
 
-			private async pv22::Tasks.Task<global::Capnp.Rpc.AnswerOrCounterquestion> Use(global::Capnp.DeserializerState d_, global::System.Threading.CancellationToken cancellationToken_)
+			private async global::System.Threading.Tasks.Task<global::Capnp.Rpc.AnswerOrCounterquestion> Use(global::Capnp.DeserializerState d_, global::System.Threading.CancellationToken cancellationToken_)
 			{
-				{using (d_) {
-				await Impl.Use(cancellationToken_);
-				return global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Result_Use.WRITER>();
-				}}
+				using (d_)
+				{
+					await Impl.Use(cancellationToken_);
+					return global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Result_Use.WRITER>();
+				}
 			}
-			private async pv22::Tasks.Task<global::Capnp.Rpc.AnswerOrCounterquestion> Reserve(global::Capnp.DeserializerState d_, global::System.Threading.CancellationToken cancellationToken_)
+			private async global::System.Threading.Tasks.Task<global::Capnp.Rpc.AnswerOrCounterquestion> Reserve(global::Capnp.DeserializerState d_, global::System.Threading.CancellationToken cancellationToken_)
 			{
-				{using (d_) {
-				await Impl.Reserve(cancellationToken_);
-				return global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Result_Reserve.WRITER>();
-				}}
+				using (d_)
+				{
+					await Impl.Reserve(cancellationToken_);
+					return global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Result_Reserve.WRITER>();
+				}
 			}
-			private async pv22::Tasks.Task<global::Capnp.Rpc.AnswerOrCounterquestion> Reserveto(global::Capnp.DeserializerState d_, global::System.Threading.CancellationToken cancellationToken_)
+			private async global::System.Threading.Tasks.Task<global::Capnp.Rpc.AnswerOrCounterquestion> Reserveto(global::Capnp.DeserializerState d_, global::System.Threading.CancellationToken cancellationToken_)
 			{
-				{using (d_) {
-				var d = global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Params_Reserveto>(d_);
-				await Impl.Reserveto(d.Start, d.End, cancellationToken_);
-				return global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Result_Reserveto.WRITER>();
-				}}
+				using (d_)
+				{
+					var d = global::Capnp.CapnpSerializable.Create<Machine.UseInterface.Params_Reserveto>(d_);
+					await Impl.Reserveto(d.Start, d.End, cancellationToken_);
+					return global::Capnp.SerializerState.CreateForRpc<Machine.UseInterface.Result_Reserveto.WRITER>();
+				}
 			}
 		}
 
