@@ -1,7 +1,6 @@
 namespace FabAccessAPI.Schema
 {
   using Capnp;
-  using SC = System.Collections;
   using System.Collections.Generic;
   using System.Threading;
   using System.Threading.Tasks;
@@ -362,49 +361,49 @@ namespace FabAccessAPI.Schema
     public static Machine.IProdInterface Just_Prodable(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Prodable;
-      return (Machine.IProdInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IProdInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Prodable, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IProdInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Prodable, AwaitProxy()));
     }
     private static readonly Capnp.Rpc.MemberAccessPath Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Admin = new Capnp.Rpc.MemberAccessPath(0, 11);
     public static Machine.IAdminInterface Just_Admin(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Admin;
-      return (Machine.IAdminInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IAdminInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Admin, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IAdminInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Admin, AwaitProxy()));
     }
     private static readonly Capnp.Rpc.MemberAccessPath Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Manage = new Capnp.Rpc.MemberAccessPath(0, 10);
     public static Machine.IManageInterface Just_Manage(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Manage;
-      return (Machine.IManageInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IManageInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Manage, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IManageInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Manage, AwaitProxy()));
     }
     private static readonly Capnp.Rpc.MemberAccessPath Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Check = new Capnp.Rpc.MemberAccessPath(0, 9);
     public static Machine.ICheckInterface Just_Check(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Check;
-      return (Machine.ICheckInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.ICheckInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Check, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.ICheckInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Check, AwaitProxy()));
     }
     private static readonly Capnp.Rpc.MemberAccessPath Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Takeover = new Capnp.Rpc.MemberAccessPath(0, 8);
     public static Machine.ITakeoverInterface Just_Takeover(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Takeover;
-      return (Machine.ITakeoverInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.ITakeoverInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Takeover, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.ITakeoverInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Takeover, AwaitProxy()));
     }
     private static readonly Capnp.Rpc.MemberAccessPath Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Inuse = new Capnp.Rpc.MemberAccessPath(0, 7);
     public static Machine.IInUseInterface Just_Inuse(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Inuse;
-      return (Machine.IInUseInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IInUseInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Inuse, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IInUseInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Inuse, AwaitProxy()));
     }
     private static readonly Capnp.Rpc.MemberAccessPath Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Use = new Capnp.Rpc.MemberAccessPath(0, 6);
     public static Machine.IUseInterface Just_Use(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Use;
-      return (Machine.IUseInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IUseInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Use, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IUseInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Use, AwaitProxy()));
     }
     private static readonly Capnp.Rpc.MemberAccessPath Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Info = new Capnp.Rpc.MemberAccessPath(0, 5);
     public static Machine.IInfoInterface Just_Info(this Task<Optional<Machine>> task)
     {
       async Task<IDisposable> AwaitProxy() => (await task).Just?.Info;
-      return (Machine.IInfoInterface)Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IInfoInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Info, AwaitProxy()));
+      return Capnp.Rpc.CapabilityReflection.CreateProxy<Machine.IInfoInterface>(Capnp.Rpc.Impatient.Access(task, Path_FabAccessAPI_Schema_MachineSystem_Info_getMachine_Just_Info, AwaitProxy()));
     }
   }
 }
