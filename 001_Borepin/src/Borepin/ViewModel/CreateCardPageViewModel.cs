@@ -67,6 +67,7 @@ namespace Borepin.ViewModel
             }
             IsBusy = true;
             bool written = false;
+            string message;
             try
             {
                 User.ICardDESFireInterface card = (await api.Session.UserSystem.Info.GetUserSelf()).CardDESFireEV2;
@@ -74,15 +75,14 @@ namespace Borepin.ViewModel
                 written = nfc.WriteCard(ReaderID, picc, FormatCard, app, token.ToArray(), (await card.GetMetaInfo()).ToArray(), (await card.GetSpaceInfo()).ToArray());
                 if (written)
                     await card.Bind(token, app);
+                message = written ? "The card is created." : "The card refused the PICC key.";
             }
             catch (Exception e)
             {
-                IsBusy = false;
-                await page.DisplayAlert("Create card", (written ? "The card is written, but its token is not bound: " : "The card is not created: ") + e.Message, "OK");
-                return;
+                message = (written ? "The card is written, but its token is not bound: " : "The card is not created: ") + e.Message;
             }
             IsBusy = false;
-            await page.DisplayAlert("Create card", written ? "The card is created." : "The card refused the PICC key.", "OK");
+            await page.DisplayAlert("Create card", message, "OK");
         }
 
         // 16 bytes from 32 hex digits; null for anything else.
