@@ -72,6 +72,11 @@ namespace Borepin.Service
                 IsConnected = true;
                 return true;
             }
+            catch
+            {
+                newClient.Dispose();
+                throw;
+            }
             finally
             {
                 IsConnecting = false;
