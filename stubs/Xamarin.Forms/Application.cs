@@ -33,7 +33,7 @@ namespace Xamarin.Forms
         public Page MainPage
         {
             get => mainPage;
-            set { mainPage = value; value.SendAppearing(); }
+            set { mainPage?.SendDisappearing(); mainPage = value; value.SendAppearing(); }
         }
 
         public Task SavePropertiesAsync()

@@ -26,6 +26,7 @@ namespace Xamarin.Forms
         public Task PushAsync(Page page)
         {
             page.Navigation = this;
+            CurrentPage.SendDisappearing();
             stack.Add(page);
             page.SendAppearing();
             return Task.CompletedTask;
@@ -37,6 +38,7 @@ namespace Xamarin.Forms
                 return Task.FromResult<Page>(null);
             Page page = CurrentPage;
             stack.RemoveAt(stack.Count - 1);
+            page.SendDisappearing();
             CurrentPage.SendAppearing();
             return Task.FromResult(page);
         }
@@ -45,6 +47,12 @@ namespace Xamarin.Forms
         {
             base.SendAppearing();
             CurrentPage.SendAppearing();
+        }
+
+        internal override void SendDisappearing()
+        {
+            base.SendDisappearing();
+            CurrentPage.SendDisappearing();
         }
     }
 }

@@ -8,9 +8,13 @@ namespace Xamarin.Forms
     {
         public event EventHandler Appearing;
 
+        public event EventHandler Disappearing;
+
         public INavigation Navigation { get; internal set; }
 
         internal virtual void SendAppearing() => Appearing?.Invoke(this, EventArgs.Empty);
+
+        internal virtual void SendDisappearing() => Disappearing?.Invoke(this, EventArgs.Empty);
 
         public Task DisplayAlert(string title, string message, string cancel)
         {

@@ -13,13 +13,19 @@ namespace Xamarin.Forms
         public Page CurrentPage
         {
             get => currentPage ?? Children[0];
-            set { currentPage = value; value.SendAppearing(); }
+            set { CurrentPage.SendDisappearing(); currentPage = value; value.SendAppearing(); }
         }
 
         internal override void SendAppearing()
         {
             base.SendAppearing();
             CurrentPage.SendAppearing();
+        }
+
+        internal override void SendDisappearing()
+        {
+            base.SendDisappearing();
+            CurrentPage.SendDisappearing();
         }
     }
 }

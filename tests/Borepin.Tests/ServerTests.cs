@@ -159,6 +159,15 @@ public class ServerTests : IDisposable
         Assert.Null(SignIn("admin", "admin-secret"));
         Assert.NotNull(SignIn("admin", "admin-2"));
 
+        // The main page built again, as signing in to another server does, leaves the old profile no longer following the API service.
+        App app = (App)Application.Current;
+        List<string> changed = new List<string>();
+        profile.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+        Touch(app.ShowMainPage);
+        Tap(((ServerListPageViewModel)ViewModel(app)).ActiveConnection.SelectInstanceCommand);
+        Tap(((ServerPageViewModel)ViewModel(app)).DisconnectCommand);
+        Assert.Empty(changed);
+
         App restarted = new App();
         Touch(restarted.SendStart);
         Assert.Equal("admin", ((ServerListPageViewModel)ViewModel(restarted)).ActiveConnection.Username);

@@ -1,8 +1,9 @@
+using System.ComponentModel;
 using Borepin.Service;
 
 namespace Borepin.ViewModel
 {
-    // What a page's ConnectionStateView binds: IsBusy, and IsConnected and IsConnecting following the API service.
+    // What a page's ConnectionStateView binds: IsBusy, and IsConnected and IsConnecting following the API service while the page is shown.
     public class ConnectionStateViewModel : BaseViewModel
     {
         protected readonly Xamarin.Forms.Page page;
@@ -13,8 +14,16 @@ namespace Borepin.ViewModel
         {
             this.page = page;
             this.api = api;
-            api.PropertyChanged += (sender, e) => OnPropertyChanged(e.PropertyName);
+            page.Appearing += (sender, e) =>
+            {
+                api.PropertyChanged += OnAPIPropertyChanged;
+                OnPropertyChanged(nameof(IsConnected));
+                OnPropertyChanged(nameof(IsConnecting));
+            };
+            page.Disappearing += (sender, e) => api.PropertyChanged -= OnAPIPropertyChanged;
         }
+
+        void OnAPIPropertyChanged(object sender, PropertyChangedEventArgs e) => OnPropertyChanged(e.PropertyName);
 
         public bool IsBusy { get => isBusy; protected set => SetProperty(ref isBusy, value); }
 
